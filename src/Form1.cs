@@ -219,8 +219,9 @@ namespace Interrupt
                 Interaction.MsgBox("Create Event False!!!", MsgBoxStyle.OkOnly);      
                 return;                        // 離開btnActive顯示點
             }  
-            // Each interrupt block is DataNo samples, matching what IntGetBufferF reads below.
-            short IntRetVal = P100x.P100X_IntInstall(ref dwCount, DataNo);                     //安裝事件控制碼功能
+            // Each interrupt block is 2*DataNo samples, DataNo a channel, matching what
+            // IntGetBufferF reads below.
+            short IntRetVal = P100x.P100X_IntInstall(ref dwCount, 2 * DataNo);                     //安裝事件控制碼功能
             if (IntRetVal != 0)                             
             {
                 Interaction.MsgBox("Install IRQ Error!!!," + "Error Code" + Conversion.Str(IntRetVal), MsgBoxStyle.OkOnly);
@@ -239,7 +240,16 @@ namespace Interrupt
                 Module1.ResetEvent(dwCount);                                // 清除事件控制碼
                 // Time base is 4000 divided by the rate in kHz. For 15, 4000/15 = 266.67, and
                 // Convert.ToInt16 rounds that to 267.
-                short wTimebase = Convert.ToInt16((float)(4000 / (Conversion.Val(tbxSamRate.Text))));   // 時基值
+                // An empty, zero or too small rate gives a time base beyond a short.
+                double dTimebase = 4000 / (Conversion.Val(tbxSamRate.Text));
+                if (Math.Abs(dTimebase) > short.MaxValue)
+                {
+                    Interaction.MsgBox("Invalid Sampling Rate,Please Retry!!!", MsgBoxStyle.OkOnly);
+                    btnActive.Text = "Active";
+                    btnExit.Enabled = true;
+                    break;                              // 離開迴圈
+                }
+                short wTimebase = Convert.ToInt16((float)dTimebase);   // 時基值
                 object errCode =  P100x.P100X_IntStart(0, wCfgCode, wTimebase);              // 啟動中斷傳輸
 
                 // 等待事件發生
@@ -253,7 +263,7 @@ namespace Interrupt
                 if (btnActive.Text == "Stop")
                 {
                     // 讀取類比資料
-                    errCode = P100x.P100X_IntGetBufferF(DataNo, ref WaveData[0]);   
+                    errCode = P100x.P100X_IntGetBufferF(2 * DataNo, ref WaveData[0]);   
                     if (btnActive.Text == "Stop")
                     {
                         Pen penRed = new Pen(Color.Red);                     // 設定畫筆
@@ -298,6 +308,9 @@ namespace Interrupt
                             pointOld2 = point2;
 
                         }
+                        penRed.Dispose();                                       // 釋放畫筆
+                        penBlue.Dispose();
+                        objGraphics.Dispose();
 
                     }                                                
                 }

@@ -1,7 +1,9 @@
 // Stand-in for the analog-input card's driver (class P100x): the card and its driver are a
 // device these machines lack. Only the calls Form1 makes are here. The number of installed
 // boards comes from the environment variable P100X_BOARDS (default 1). Channel N carries a
-// 4 V sine wave at (N+1) x 150 Hz, sampled on the card's 4 MHz clock divided by the time base.
+// 4 V sine wave at (N+1) x 150 Hz. The scan list is sampled in turn on the card's 4 MHz clock
+// divided by the time base; a block of wCount values holds each channel's share, one channel after
+// another.
 using System;
 using System.Threading;
 
@@ -65,9 +67,11 @@ namespace Interrupt
             return 0;
         }
 
-        /// <summary>Samples the scan list; the block is signalled once wBlock scans are taken.</summary>
+        /// <summary>Samples the scan list; the block is signalled once wBlock values are taken.</summary>
         public static short P100X_IntStart(short wChannel, short wConfig, short wTimebase)
         {
+            if (wTimebase < 1)
+                return 1;                   // no such time base on the card
             lock (sync)
             {
                 P100X_IntStop();
@@ -86,15 +90,16 @@ namespace Interrupt
                     return;                 // stopped before the block was complete
                 timer.Dispose();
                 timer = null;
-                lastBlock = new float[wScanChannel.Length * wBlock];
-                for (int c = 0; c < wScanChannel.Length; c++)
+                int n = wScanChannel.Length, share = wBlock / n;
+                lastBlock = new float[wBlock];
+                for (int c = 0; c < n; c++)
                 {
                     double range = wScanConfig[c] >= 16 ? 10 / Math.Pow(10, wScanConfig[c] - 16)
                                                         : 10 / Math.Pow(2, wScanConfig[c]);
-                    for (int k = 0; k < wBlock; k++)
+                    for (int k = 0; k < share; k++)
                     {
-                        double v = 4 * Math.Sin(2 * Math.PI * (wScanChannel[c] + 1) * 150 * k * period);
-                        lastBlock[c * wBlock + k] = (float)Math.Max(-range, Math.Min(range, v));
+                        double v = 4 * Math.Sin(2 * Math.PI * (wScanChannel[c] + 1) * 150 * k * n * period);
+                        lastBlock[c * share + k] = (float)Math.Max(-range, Math.Min(range, v));
                     }
                 }
                 Module1.SetEvent(hEvent);
@@ -116,9 +121,8 @@ namespace Interrupt
         {
             lock (sync)
                 fixed (float* buffer = &fBuffer)
-                    for (int c = 0; c < wScanChannel.Length; c++)
-                        for (int k = 0; k < wCount; k++)
-                            buffer[c * wCount + k] = lastBlock[c * wBlock + k];
+                    for (int i = 0; i < wCount && i < lastBlock.Length; i++)
+                        buffer[i] = lastBlock[i];
             return 0;
         }
 

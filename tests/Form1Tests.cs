@@ -68,10 +68,13 @@ namespace Interrupt.Tests
             return seen;
         }
 
-        /// <summary>Sample 99 of a block at 15 kHz (time base 267), as the stand-in's signal has it.</summary>
+        /// <summary>
+        /// A channel's sample 99 at 15 kHz (time base 267), as the stand-in's signal has it: the
+        /// two scanned channels take every second time base each.
+        /// </summary>
         static double LastSample(int channel, double range)
         {
-            double v = 4 * Math.Sin(2 * Math.PI * (channel + 1) * 150 * 99 * 267 / 4e6);
+            double v = 4 * Math.Sin(2 * Math.PI * (channel + 1) * 150 * 99 * 2 * 267 / 4e6);
             return Math.Max(-range, Math.Min(range, v));
         }
 
@@ -116,7 +119,7 @@ namespace Interrupt.Tests
         public void InputRange_SetsLabelsAndClipsWithItsCode()
         {
             Start("1");
-            form.cbxChannel.SelectedIndex = 27;     // near -4 V at the block's last sample
+            form.cbxChannel.SelectedIndex = 13;     // near -4 V at the block's last sample
             double[][] ranges = { new[] { 10, 5, 2.5, 1.25 }, new[] { 10, 1, 0.1, 0.01 } };
             for (int card = 0; card < 2; card++)
                 for (int index = 0; index < 4; index++)
@@ -129,7 +132,7 @@ namespace Interrupt.Tests
                     double value = Acquire(() => Conversion.Val(form.lblCF1.Text));
                     short code = (short)(card * 16 + index);
                     Assert.Equal(new[] { code, code }, P100x.wScanConfig);
-                    Assert.Equal(LastSample(27, range), value, 3);
+                    Assert.Equal(LastSample(13, range), value, 3);
                 }
         }
 
@@ -189,7 +192,7 @@ namespace Interrupt.Tests
         }
 
         [Fact]
-        public void Active_WithBoardPastTotal_GivesMessageAndStartsNothing()
+        public void Active_WithBoardPastTotalOrZeroRate_GivesMessageAndLeavesNothingRunning()
         {
             Start("1");
             form.tbxTotal.Text = "0";
@@ -197,6 +200,14 @@ namespace Interrupt.Tests
             Assert.NotNull(Run(form.btnActive.PerformClick));
             Assert.Equal("Active", form.btnActive.Text);
             Assert.Empty(P100x.wScanChannel);
+
+            form.tbxTotal.Text = "1";
+            form.tbxSamRate.Text = "0";
+            form.lblCF1.Text = "";
+            Assert.NotNull(Run(form.btnActive.PerformClick));
+            Assert.Equal("Active", form.btnActive.Text);
+            Assert.True(form.btnExit.Enabled);
+            Assert.Equal(0, P100x.hEvent);
         }
     }
 }
