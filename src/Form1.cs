@@ -18,7 +18,7 @@ namespace Interrupt
             /// Holds two blocks of DataNo values. The first channel is read from 0..DataNo-1 and
             /// the second from DataNo..2*DataNo-1, so the length must stay at least 2*DataNo.
             /// </summary>
-            float[] WaveData = new float[200];      // 接收類比資料
+            float[] WaveData = new float[2 * DataNo]; // 接收類比資料
             short wInitialCode;                     // 偵測PCI_1002卡是否正確
             float[] YS = new float[2];              // Y軸範圍變數
             short wCfgCode;                         // 取得組態檔
