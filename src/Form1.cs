@@ -250,7 +250,7 @@ namespace Interrupt
                     break;                              // 離開迴圈
                 }
                 short wTimebase = Convert.ToInt16((float)dTimebase);   // 時基值
-                object errCode =  P100x.P100X_IntStart(0, wCfgCode, wTimebase);              // 啟動中斷傳輸
+                P100x.P100X_IntStart(0, wCfgCode, wTimebase);              // 啟動中斷傳輸
 
                 // 等待事件發生
                 while ((btnActive.Text == "Stop") & (Module1.WaitForSingleObject(dwCount, 500) != 0))    // 事件未發生繼續等待
@@ -263,7 +263,7 @@ namespace Interrupt
                 if (btnActive.Text == "Stop")
                 {
                     // 讀取類比資料
-                    errCode = P100x.P100X_IntGetBufferF(2 * DataNo, ref WaveData[0]);   
+                    P100x.P100X_IntGetBufferF(2 * DataNo, ref WaveData[0]);
                     if (btnActive.Text == "Stop")
                     {
                         Pen penRed = new Pen(Color.Red);                     // 設定畫筆
