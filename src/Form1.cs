@@ -179,7 +179,7 @@ namespace Interrupt
             }
           
             // 指定板號是否正確
-            if ((Conversion.Val(nudActive.Text) > (Conversion.Val(tbxTotal.Text) - 1) | Conversion.Val(nudActive.Text) < 0)) 
+            if (Conversion.Val(nudActive.Text) > Conversion.Val(tbxTotal.Text) - 1 || Conversion.Val(nudActive.Text) < 0)
             {
                 Interaction.MsgBox("Invalid Board Number,Please Retry!!!", MsgBoxStyle.OkOnly); 
                 return;                             // 離開Active_Click()                                         
@@ -241,7 +241,7 @@ namespace Interrupt
                 // Time base is 4000 divided by the rate in kHz. For 15, 4000/15 = 266.67, and
                 // Convert.ToInt16 rounds that to 267.
                 // An empty, zero or too small rate gives a time base beyond a short.
-                double dTimebase = 4000 / (Conversion.Val(tbxSamRate.Text));
+                double dTimebase = 4000 / Conversion.Val(tbxSamRate.Text);
                 if (Math.Abs(dTimebase) > short.MaxValue)
                 {
                     Interaction.MsgBox("Invalid Sampling Rate,Please Retry!!!", MsgBoxStyle.OkOnly);
